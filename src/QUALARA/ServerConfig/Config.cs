@@ -1,0 +1,7 @@
+namespace QUALARA.ServerConfig
+{
+    public class Config
+    {
+        public static string DBtype = "sqlserver", ConnStr;
+    }
+}
