@@ -2,11 +2,9 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Data.Common;
-using QUALARA.Base;
-using QUALARA.ServerConfig;
 namespace QUALARA.SqlServer
 {
-    public class DataBase : IDataBase
+    public class DataBase : Base.IDataBase
     {
         DbConnection connection;
         public DataBase(string Code) : this(Code, "System.Data.SqlClient")
@@ -15,24 +13,35 @@ namespace QUALARA.SqlServer
         protected DataBase(string Code, string Provider)
         {
             connection = DbProviderFactories.GetFactory(Provider).CreateConnection();
-            connection.ConnectionString = string.Format(Config.ConnStr, Code);
+            connection.ConnectionString = string.Format(ServerConfig.Config.ConnStr, Code);
             connection.Open();
         }
+        DbCommand Command(string sql)
+        {
+            var command = connection.CreateCommand();
+            command.CommandText = sql;
+            return command;
+        }
         public IDbDataParameter MakeParam(string ParamName, object dbtype, Int32 Size, ParameterDirection Direction, object Value) => throw null;
-        public IList SqlExecuteList(string query) => throw null;
+        public IList SqlExecuteList(string query) => GetDt(query).DefaultView;
         public DataTable SpExecuteDataTable(string procName, IDbDataParameter[] prams) => throw null;
-        public DataTable SqlExecuteDataTable(string query) => throw null;
+        public DataTable SqlExecuteDataTable(string query) => GetDt(query);
         public int SpExecuteScalar(string procName, IDbDataParameter[] prams) => throw null;
         public int SpExecuteNonQuery(string procName, IDbDataParameter[] prams) => throw null;
         public DataSet GetDataSetFromPacKage(string procName, IDbDataParameter[] prams) => throw null;
         public int SpExecuteNonQuery(string procName, ArrayList AL) => throw null;
-        public int SQLExecuteNonQuery(string strSQL) => throw null;
-        public DataTable GetDt(string sqlstr) => throw null;
-        public DataSet GetDS(string sqlstr) => throw null;
+        public int SQLExecuteNonQuery(string strSQL) => Command(strSQL).ExecuteNonQuery();
+        public DataTable GetDt(string sqlstr) => GetDS(sqlstr).Tables[0];
+        public DataSet GetDS(string sqlstr)
+        {
+            var ds = new DataSet();
+            ds.Load(Command(sqlstr).ExecuteReader(), LoadOption.OverwriteChanges, "Table");
+            return ds;
+        }
         public DataSet GetAnyDataTable(ArrayList AL) => throw null;
-        public bool ExistData(string sql) => throw null;
+        public bool ExistData(string sql) => GetDt(sql).Rows.Count > 0;
         public bool CheckTableName(string tablename) => throw null;
-        public string GetStr(string str) => throw null;
+        public string GetStr(string str) => Convert.ToString(Command(str).ExecuteScalar());
         public string ExecuteSQL(string strSQL) => throw null;
         public string ExecuteSQL(ArrayList al) => throw null;
         public void ExecuteSQLTran(ArrayList al) => throw null;
