@@ -1,7 +1,6 @@
 using System;
 using Microsoft.Win32;
 using QUALARA.ServerConfig;
-using QUALARA.Base;
 namespace QUALARA.Base
 {
     public class DbFactory : System.MarshalByRefObject
